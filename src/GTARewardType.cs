@@ -1,0 +1,9 @@
+public enum GTARewardType
+{
+    videoRewardCoins,
+    videoRewardCoinsDouble,
+    unlockWeapon,
+    unlockmissions,
+    fullhealthresume,
+    doublescore
+}
