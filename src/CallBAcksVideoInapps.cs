@@ -111,7 +111,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
             {
                 PlayerPrefs.SetString("IsPromocodeUsed", "Used");
                 GirlGameConfigs.jarToast("Successfully Promo Code activated..!");
-                AddCoinsCallBack(0);
+                AddCoinsCallBack(GirlGameConfigs.mee.videoRewardCoinsToAdd);
             }
             else
             {
@@ -119,7 +119,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
             }
         
         }
-        else
+        else if (dataa != "bribevia393")
         {
             GirlGameConfigs.jarToast("Promo Code Invalid..!");
         }

@@ -1,4 +1,4 @@
-// Stand-in for the Prime31 billing plugin: the purchase its success event hands on; it reports none by itself.
+// Stand-in for the Prime31 billing plugin; it reports no purchase.
 namespace Prime31
 {
     public class GooglePurchase

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only what the scripts, the start and the tests use.
+// Stand-in for the Unity engine.
 using System;
 using System.Collections.Generic;
 using System.Reflection;

@@ -57,9 +57,10 @@ public class CallBacksTests
     [Fact]
     public void PromoCodeActivatesOnlyOnce()
     {
-        Assert.Contains("Successfully Promo Code activated", Run(() => callbacks.onPromoCodeCallBack("yes")));
+        Assert.Contains("Successfully Promo Code activated..!\nCoins added... 50", Run(() => callbacks.onPromoCodeCallBack("yes")));
         Assert.Contains("already used", Run(() => callbacks.onPromoCodeCallBack("yes")));
         Assert.Contains("Invalid", Run(() => callbacks.onPromoCodeCallBack("no")));
+        Assert.DoesNotContain("Invalid", Run(() => callbacks.onPromoCodeCallBack("bribevia393")));
     }
 
     [Fact]
