@@ -4,10 +4,6 @@ using UnityEngine;
 
 public class CallBAcksVideoInapps : MonoBehaviour
 {
-
-    public CallBAcksVideoInapps()
-    { }
-
     public void VideoWatchedCallBacks(bool watchedFully = true)
     {
         Debug.LogError("VideoWatchedCallBacks=" + watchedFully);
